@@ -1,5 +1,6 @@
 using System.Data;
 using System.Collections.Generic;
+using TelvaRix.Data.Database;
 
 namespace TelvaRix.Checkmark.Data
 {

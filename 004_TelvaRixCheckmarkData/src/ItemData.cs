@@ -165,7 +165,7 @@ namespace TelvaRix.Checkmark.Data
 
 		public override ChecklistNode.ItemType GetItemType()
 		{
-			return ChecklistNode.ItemType.CATEGORY;
+			return ChecklistNode.ItemType.Category;
 		}
 		
 		public override bool CanHaveChildren()
@@ -290,7 +290,7 @@ namespace TelvaRix.Checkmark.Data
 
 		public override ChecklistNode.ItemType GetItemType()
 		{
-			return ChecklistNode.ItemType.ROOT;
+			return ChecklistNode.ItemType.Root;
 		}
 		
 		public override bool CanHaveChildren()

@@ -1,0 +1,71 @@
+using System.Xml;
+using System.Collections.Specialized;
+
+namespace TelvaRix.Checkmark.Data
+{
+	/// <summary>
+	/// A plain tickable item of a checklist; written with Type "1".
+	/// </summary>
+	public class SimpleItemData : NonChecklistItemData
+	{
+		public SimpleItemData()
+		{
+			ItemState = new CheckableItemState();
+		}
+
+		public override ChecklistNode.ItemType GetItemType()
+		{
+			return ChecklistNode.ItemType.SimpleItem;
+		}
+
+		public override bool ReadAttribute(XmlAttribute atttrib)
+		{
+			string name = atttrib.Name;
+			if(name == ITEMDATA_TITLE){
+				Title = atttrib.Value;
+			}else if(name == ITEMDATA_NOTE){
+				Note = atttrib.Value;
+			}else if(name == ITEMDATA_DUEDATE){
+				DueDate = atttrib.Value;
+			}else if(name == "Checked"){
+				bool bTemp;
+				// Accepts "true" or "false", and also "1" for true, as a category does.
+				if(bool.TryParse(atttrib.Value, out bTemp)){
+					ItemState.Checked = bTemp;
+				}else{
+					ItemState.Checked = atttrib.Value == "1";
+				}
+			}else{
+				return false;
+			}
+			return true;
+		}
+
+		public override void GetEditableAttribs(OrderedDictionary odict)
+		{
+			odict.Add(ITEMDATA_TYPE, null);
+			odict.Add(ITEMDATA_TITLE, null);
+			odict.Add(ITEMDATA_NOTE, null);
+			odict.Add(ITEMDATA_DUEDATE, null);
+			odict.Add("Checked", null);
+		}
+
+		public override bool WriteAttribute(XmlWriter xmlWriter, string strName)
+		{
+			if(strName == ITEMDATA_TYPE){
+				xmlWriter.WriteAttributeString(ITEMDATA_TYPE, "1");
+			}else if(strName == ITEMDATA_TITLE){
+				xmlWriter.WriteAttributeString(ITEMDATA_TITLE, Title);
+			}else if(strName == ITEMDATA_NOTE){
+				xmlWriter.WriteAttributeString(ITEMDATA_NOTE, Note);
+			}else if(strName == ITEMDATA_DUEDATE){
+				xmlWriter.WriteAttributeString(ITEMDATA_DUEDATE, DueDate);
+			}else if(strName == "Checked"){
+				xmlWriter.WriteAttributeString("Checked", ItemState.Checked.ToString());
+			}else{
+				return false;
+			}
+			return true;
+		}
+	}
+}
