@@ -4,9 +4,18 @@ using System.Collections.Generic;
 namespace Infragistics.Win
 {
     /// <summary>
+    /// What a grid column's ValueList can be: a ValueList or an UltraDropDown. The grid shows a
+    /// cell's value as the DisplayText of the item with that DataValue.
+    /// </summary>
+    public interface IValueList
+    {
+        IEnumerable<ValueListItem> GetItems();
+    }
+
+    /// <summary>
     /// A list of data values, each with the text shown for it.
     /// </summary>
-    public class ValueList
+    public class ValueList : IValueList
     {
         public ValueList()
         {
@@ -14,6 +23,11 @@ namespace Infragistics.Win
         }
 
         public ValueListItemsCollection ValueListItems { get; private set; }
+
+        IEnumerable<ValueListItem> IValueList.GetItems()
+        {
+            return ValueListItems;
+        }
     }
 
     public class ValueListItem
