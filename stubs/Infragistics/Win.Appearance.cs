@@ -1,4 +1,5 @@
 // Stand-in for the Infragistics control suite: written from this project's callers only.
+using System;
 using System.Drawing;
 
 namespace Infragistics.Win
@@ -23,7 +24,18 @@ namespace Infragistics.Win
         public string TextHAlignAsString { get; set; }
         public TextTrimming TextTrimming { get; set; }
         public FontData FontData { get; private set; }
-        public object Image { get; set; }
+        public object Image
+        {
+            get { return _image; }
+            set { _image = value; ImageChanged?.Invoke(this, EventArgs.Empty); }
+        }
+
+        private object _image;
+
+        /// <summary>
+        /// Raised when Image is set, so the control showing it can refresh.
+        /// </summary>
+        internal event EventHandler ImageChanged;
     }
 
     public class FontData
