@@ -27,7 +27,7 @@ namespace TelvaRix.Checkmark.UI.ChecklistView {
 
         public bool NewFile(string strFile) {
             try {
-                ChecklistNode nodRoot = new ChecklistNode(ChecklistNode.ItemType.RootItem);
+                ChecklistNode nodRoot = new ChecklistNode(ChecklistNode.ItemType.Root);
                 RootItemData rootData = nodRoot.getData() as RootItemData;
                 rootData.Data.Title = strFile;
                 LoadData(nodRoot);
@@ -42,7 +42,7 @@ namespace TelvaRix.Checkmark.UI.ChecklistView {
             try {
                 string strXml = File.ReadAllText(strFile);
                 ChecklistReader chklistReader = new ChecklistReader();
-                ChecklistNode nodRoot = chklistReader.Read(strXml);
+                ChecklistNode nodRoot = chklistReader.ReadListData(strXml);
                 LoadData(nodRoot);
                 return true;
             } catch (Exception ex) {
@@ -57,7 +57,7 @@ namespace TelvaRix.Checkmark.UI.ChecklistView {
                 // the invalid field.
                 if (!SaveActiveItemData()) return false;
                 ChecklistWriter writer = new ChecklistWriter();
-                string strXml = writer.Write(_ctrlChecklistTree.SaveData());
+                string strXml = writer.WriteChecklistData(_ctrlChecklistTree.SaveData());
                 File.WriteAllText(strFile, strXml);
 
                 // Flags are cleared only after the file write succeeds, so a failed write still
@@ -203,7 +203,7 @@ namespace TelvaRix.Checkmark.UI.ChecklistView {
                 // incrementally.
                 clData.TotalItem = _ctrlChecklistTree.GetTotalItem(nodRoot);
                 clData.TotalCheckedItem = _ctrlChecklistTree.GetTotalCheckedItem(nodRoot);
-                clData.RowState = enumRowState.Modified;
+                clData.RowState = enumRowState.MODIFIED;
 
                 _ctrlChecklistTree.IsModified = false;
                 _ctrlRootItem.IsModified = false;
