@@ -221,18 +221,26 @@ namespace TelvaRix.Tests
 
         private string NewFile()
         {
+            return NewFile(mFiles);
+        }
+
+        /// <summary>
+        /// A new file made from schema.sql, added to files for deletion.
+        /// </summary>
+        internal static string NewFile(List<string> files)
+        {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "TelvaRix.sln")))
             {
                 dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
             }
             string file = Path.GetTempFileName();
-            mFiles.Add(file);
+            files.Add(file);
             Execute(file, File.ReadAllText(Path.Combine(dir, "001_TelvaRixAccountManagerDatabase", "schema.sql")));
             return file;
         }
 
-        private static void Execute(string file, string sql, string value = null)
+        internal static void Execute(string file, string sql, string value = null)
         {
             using (SqliteConnection conn = new SqliteConnection("Data Source=" + file))
             using (SqliteCommand cmd = new SqliteCommand(sql, conn))

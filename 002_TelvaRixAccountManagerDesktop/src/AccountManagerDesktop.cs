@@ -44,7 +44,7 @@ namespace TelvaRix.AccountManager.Desktop
                 SettingDataManager.GetInstance());
 
             // verify first time master password setting
-            if (SettingDataManager.GetInstance().HasMasterPassword())
+            if (!SettingDataManager.GetInstance().HasMasterPassword())
             {
                 throw new Exception( "invalid file format.");
             }
