@@ -18,7 +18,7 @@ namespace TelvaRix.Tests
     [Collection("Checkmark data")]
     public class CheckmarkDataTests : IDisposable
     {
-        private readonly string mFile = Path.Combine(Path.GetTempPath(), "checkmark-" + Guid.NewGuid().ToString("N") + ".db");
+        internal readonly string mFile = Path.Combine(Path.GetTempPath(), "checkmark-" + Guid.NewGuid().ToString("N") + ".db");
 
         public CheckmarkDataTests()
         {
@@ -41,7 +41,7 @@ namespace TelvaRix.Tests
             }
         }
 
-        private void InsertRow(string detailAttributes, string listXml)
+        internal void InsertRow(string detailAttributes, string listXml)
         {
             Execute("INSERT INTO Checklist (Title, Type, Detail, Data) VALUES ('', 0, @p0, @p1)",
                 "<DetailData " + detailAttributes + " />", listXml);

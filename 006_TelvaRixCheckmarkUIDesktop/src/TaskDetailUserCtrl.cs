@@ -147,8 +147,8 @@ namespace TelvaRix.Checkmark.UI.Desktop
 
             // A task that is still NewData keeps that state, so it is not marked as a modified
             // existing row. Every other state becomes ModifiedData.
-            if (checklistData.RowState != enumRowState.NewData) {
-                checklistData.RowState = enumRowState.ModifiedData;
+            if (checklistData.RowState != enumRowState.NEW) {
+                checklistData.RowState = enumRowState.MODIFIED;
             }
 
             this.Modified = false;
@@ -193,15 +193,15 @@ namespace TelvaRix.Checkmark.UI.Desktop
             e.Layout.Bands[0].Columns["Id"].Hidden = true;
         }
 
-        private void InitializeActionInfo(ActionInfo actionInfo)
+        private void InitializeActionInfo(ChecklistDataActionInfo actionInfo)
         {
 
         }
-        private void InitializeAlarmInfo(AlarmInfo alarmInfo)
+        private void InitializeAlarmInfo(ChecklistDataAlarmInfo alarmInfo)
         {
 
         }
-        private void InitializeRepeatInfo(RepeatInfo repeatInfo)
+        private void InitializeRepeatInfo(ChecklistDataRepeatInfo repeatInfo)
         {
 
         }
