@@ -145,8 +145,8 @@ namespace TelvaRix.Checkmark.UI.Desktop
             checklistData.EndTime = (this.dtpDueTime.Value == null) ? "" : TelvaRix.Utilities.DateTimeUtils.ConvertToTimeFormatDetail(this.dtpDueTime.DateTime);
             checklistData.Note = this.tbxNote.Text.Trim();
 
-            // A task that is still NewData keeps that state, so it is not marked as a modified
-            // existing row. Every other state becomes ModifiedData.
+            // A task that is still NEW keeps that state, so it is not marked as a modified
+            // existing row. Every other state becomes MODIFIED.
             if (checklistData.RowState != enumRowState.NEW) {
                 checklistData.RowState = enumRowState.MODIFIED;
             }
