@@ -147,6 +147,27 @@ namespace TelvaRix.Tests
         }
 
         [Fact]
+        public void TheMasterPasswordIsCheckedThenChangedAsOptionsDoesIt()
+        {
+            string file = Open(NewFileWithPassword());
+            Answer(f => Enter(f, "bad"), f => Click(f, "Cancel"));
+            Assert.False(mDesktop.ValidateMasterPassword());
+            Answer(f => Enter(f, "pw"), f =>
+            {
+                Find(f, "tbxPassword").Text = "new";
+                Find(f, "tbxConfirm").Text = "new";
+                Click(f, "OK");
+            });
+            Assert.True(mDesktop.ValidateMasterPassword());
+            using (MasterPasswordEditForm frm = new MasterPasswordEditForm())
+            {
+                Assert.Equal(DialogResult.OK, frm.ShowDialog());
+            }
+            Check();
+            Assert.Contains("MasterPassword=\"new\"", new SQLiteDatabase(file).GetDataTable("SELECT Data FROM Setting").Rows[0][0].ToString());
+        }
+
+        [Fact]
         public void ClosingAModifiedFileAsksToSave()
         {
             string file = Open(NewFileWithPassword());
