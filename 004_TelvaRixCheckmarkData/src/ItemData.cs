@@ -80,6 +80,19 @@ namespace TelvaRix.Checkmark.Data
 			return false;
 		}
 		
+		/// <summary>
+		/// Accepts "true" or "false", and also "1" for true. Any other value counts as false.
+		/// </summary>
+		protected void ReadChecked(string strValue)
+		{
+			bool bTemp;
+			if(bool.TryParse(strValue, out bTemp)){
+				ItemState.Checked = bTemp;
+			}else{
+			    ItemState.Checked = strValue == "1" ? true : false;
+			}
+		}
+		
 		public virtual void ReadXmlString(XmlNode node)
 		{
 			XmlAttributeCollection attribs = node.Attributes;
@@ -188,14 +201,7 @@ namespace TelvaRix.Checkmark.Data
 			}else if(name == ITEMDATA_SHOWTOTAL){
 			    ShowTotal = bool.Parse(atttrib.Value);
 			}else if(name == "Checked"){
-				bool bTemp;
-				// Accepts "true" or "false", and also "1" for true. Any other value counts as
-				// false.
-				if(bool.TryParse(atttrib.Value, out bTemp)){
-					ItemState.Checked = bTemp;
-				}else{
-				    ItemState.Checked = atttrib.Value == "1" ? true : false;
-				}
+				ReadChecked(atttrib.Value);
 			}else if(name == "Expanded"){
 				(ItemState as CategoryItemState).Expanded = bool.Parse(atttrib.Value);
 			}else{

@@ -28,13 +28,7 @@ namespace TelvaRix.Checkmark.Data
 			}else if(name == ITEMDATA_DUEDATE){
 				DueDate = atttrib.Value;
 			}else if(name == "Checked"){
-				bool bTemp;
-				// Accepts "true" or "false", and also "1" for true, as a category does.
-				if(bool.TryParse(atttrib.Value, out bTemp)){
-					ItemState.Checked = bTemp;
-				}else{
-					ItemState.Checked = atttrib.Value == "1";
-				}
+				ReadChecked(atttrib.Value);
 			}else{
 				return false;
 			}
