@@ -65,6 +65,8 @@ namespace TelvaRix.Tests
             Assert.True(mView.NewFile(mFile));
             Assert.Equal(mFile, Tree.Nodes[0].Text.Trim());
             Assert.True(mView.SaveFile(mFile));
+            // The file's declaration matches its bytes, so an XML reader takes it as stored.
+            new System.Xml.XmlDocument().Load(mFile);
             Assert.True(mView.OpenFile(mFile));
             Assert.Single(Tree.Nodes);
             Assert.Empty(Tree.Nodes[0].Nodes);

@@ -116,6 +116,7 @@ namespace TelvaRix.Tests
             // Selecting another row saves the task into its item and its row.
             Row("New Checklist").Activate();
             Assert.Equal(3, Row("Pay rent").Cells["Priority"].Tag);
+            Assert.Equal("Tomorrow", Grid.Rows.Cast<UltraGridGroupByRow>().Single(g => g.Rows.Contains(Row("Pay rent"))).Value);
 
             // Cancel keeps the file open; Yes saves it and empties the dashboard.
             Assert.False(CloseDB(DialogResult.Cancel));
@@ -137,6 +138,7 @@ namespace TelvaRix.Tests
             mFile.InsertRow("Type=\"0\" Title=\"Trip\" CategoryId=\"1\" TotalItem=\"3\"", "<Checklist><Item Type=\"0\" Title=\"Pack\" Checked=\"False\" Expanded=\"True\">"
                 + "<Item Type=\"1\" Title=\"Socks\" Checked=\"False\" /><Item Type=\"1\" Title=\"Map\" Checked=\"False\" /></Item>"
                 + "<Item Type=\"1\" Title=\"Tickets\" Checked=\"False\" /></Checklist>");
+            Task("Call", 0, "");
             mDesktop.OpenDB(mFile.mFile);
             Row("Trip").Activate();
             ChecklistDetailUserCtrl pane = Assert.IsType<ChecklistDetailUserCtrl>(Pane);
@@ -149,15 +151,22 @@ namespace TelvaRix.Tests
             tree.Nodes[0].Nodes[0].Checked = true;
             tree.SelectedNode = tree.Nodes[0];
             Field<ToolStripMenuItem>(treeCtrl, "mnuItemRootNewSimpleItem").PerformClick();
+            // Coming back to the checklist shows its tree as it was left, and a tick then saves it.
+            Row("Call").Activate();
+            Row("Trip 2").Activate();
+            tree = ChecklistViewTests.All(Pane).OfType<ChecklistTreeControl>().Single().ChecklistTreeView;
+            Assert.Equal(new[] { "Pack", "Tickets", "New Simple Item" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            tree.Nodes[0].Nodes[1].Checked = true;
             mDesktop.SaveDB();
-            Assert.Equal("     2/4     ", Row("Trip 2").Cells["Progress"].Value);
+            Assert.Equal("     3/4     ", Row("Trip 2").Cells["Progress"].Value);
 
             mDesktop.OpenDB(mFile.mFile);
-            ChecklistData list = ChecklistDataManager.GetInsance().mlstData.Single();
-            Assert.Equal(("Trip 2", 4L, 2L), (list.Title, list.TotalItem, list.TotalCheckedItem));
+            ChecklistData list = ChecklistDataManager.GetInsance().mlstData.Single(d => d.ItemType == enumItemType.CHECKLIST);
+            Assert.Equal(("Trip 2", 4L, 3L), (list.Title, list.TotalItem, list.TotalCheckedItem));
             list.LoadListData();
             Assert.Equal(new[] { "Pack", "Tickets", "New Simple Item" }, list.RootNode.getChildren().Select(n => n.data.GetTitle()));
             Assert.True(list.RootNode.getChildren()[0].getChildren().All(n => n.data.ItemState.Checked));
+            Assert.True(list.RootNode.getChildren()[1].data.ItemState.Checked);
         }
 
         [Fact]

@@ -197,7 +197,8 @@ namespace TelvaRix.Checkmark.UI.ChecklistView {
                 // calling.
                 ChecklistData clData = this.Tag as ChecklistData;
                 ChecklistWriter writer = new ChecklistWriter();
-                clData.ListDataXml = writer.WriteChecklistData(_ctrlChecklistTree.SaveData());
+                clData.RootNode = _ctrlChecklistTree.SaveData();
+                clData.ListDataXml = writer.WriteChecklistData(clData.RootNode);
                 TreeNode nodRoot = _ctrlChecklistTree.GetRootNode();
                 // Counts are recomputed from the tree on every save rather than tracked
                 // incrementally.

@@ -19,7 +19,7 @@ namespace TelvaRix.Checkmark.Data
 		
 		/// <summary>
 		/// The list tree is parsed at most once, on first call. Later changes to ListDataXml are
-		/// not re-read while RootNode is set.
+		/// not re-read while RootNode is set, so whoever writes ListDataXml sets RootNode too.
 		/// </summary>
 		public void LoadListData()
 		{

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Text;
 using System.Xml;
 
@@ -10,8 +11,10 @@ namespace TelvaRix.Checkmark.Data
 	{
 		public string WriteChecklistData(ChecklistNode root)
 		{
-			StringBuilder strBuilder = new StringBuilder();
-			XmlWriter writer = XmlWriter.Create(strBuilder);
+			// The text is stored as UTF-8 (a checklist file, an SQLite column), so its declaration
+			// says utf-8.
+			Utf8StringWriter strWriter = new Utf8StringWriter();
+			XmlWriter writer = XmlWriter.Create(strWriter);
 			writer.WriteStartDocument();
 			writer.WriteStartElement(ChecklistReader.ELEMENT_ROOT);
 			root.data.WriteXmlString(writer);
@@ -19,10 +22,10 @@ namespace TelvaRix.Checkmark.Data
 			writer.WriteEndElement();
 			writer.WriteEndDocument();
 
-			// Close flushes the writer. The builder is incomplete until this call.
+			// Close flushes the writer. The text is incomplete until this call.
 			writer.Close();
 
-			return strBuilder.ToString();
+			return strWriter.ToString();
 		}
 
 		private void WriteChildren(XmlWriter writer, TreeNode<BaseItemData> node)
@@ -33,6 +36,14 @@ namespace TelvaRix.Checkmark.Data
 				child.data.WriteXmlString(writer);
 				WriteChildren(writer, child);
 				writer.WriteEndElement();
+			}
+		}
+
+		private sealed class Utf8StringWriter : StringWriter
+		{
+			public override Encoding Encoding
+			{
+				get { return Encoding.UTF8; }
 			}
 		}
 	}

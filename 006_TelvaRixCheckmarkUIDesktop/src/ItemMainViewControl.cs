@@ -24,10 +24,9 @@ namespace TelvaRix.Checkmark.UI.Desktop
         private Dictionary<long, BaseCalData> m_mapIDToData = new Dictionary<long, BaseCalData>();
 
         /// <summary>
-        /// The pane shown in WorkSpace and the row of its item; null when no row is selected.
+        /// The pane shown in WorkSpace; null when no row is selected.
         /// </summary>
         private BaseItemDetailUserCtrl m_ctrlDetail;
-        private UltraGridRow m_rowDetail;
 
         public ItemMainViewControl()
         {
@@ -113,7 +112,6 @@ namespace TelvaRix.Checkmark.UI.Desktop
                 m_ctrlDetail.Dispose();
                 m_ctrlDetail = null;
             }
-            m_rowDetail = null;
         }
 
         /// <summary>
@@ -196,7 +194,7 @@ namespace TelvaRix.Checkmark.UI.Desktop
         }
 
         /// <summary>
-        /// Saves the pane shown before into its item and its row, then shows a new pane for the
+        /// Saves the pane shown before into its item and regroups the rows, then shows a new pane for the
         /// selected item: a ChecklistDetailUserCtrl for a checklist, a TaskDetailUserCtrl for a task.
         /// </summary>
         private void grdItems_AfterRowActivate(object sender, EventArgs e)
@@ -204,11 +202,12 @@ namespace TelvaRix.Checkmark.UI.Desktop
             if (m_ctrlDetail != null)
             {
                 m_ctrlDetail.SaveData();
-                ShowRowData(m_rowDetail);
             }
             ClearWorkSpace();
 
             UltraGridRow row = this.grdItems.ActiveRow;
+            // Shows every item again, so an item whose due date moved joins its new bucket.
+            this.grdItems.Rows.Refresh(RefreshRow.FireInitializeRow);
             BaseCalData data = GetRowData(row);
             if (data.ItemType == enumItemType.CHECKLIST)
             {
@@ -218,7 +217,6 @@ namespace TelvaRix.Checkmark.UI.Desktop
             {
                 m_ctrlDetail = new TaskDetailUserCtrl();
             }
-            m_rowDetail = row;
 
             // The pane joins WorkSpace before it is filled, so its combos are bound by then.
             this.WorkSpace.ClientArea.Controls.Add(m_ctrlDetail);

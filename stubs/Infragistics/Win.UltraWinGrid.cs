@@ -111,8 +111,9 @@ namespace Infragistics.Win.UltraWinGrid
     public delegate void BeforeExitEditModeEventHandler(object sender, BeforeExitEditModeEventArgs e);
 
     /// <summary>
-    /// Layout of a grid, combo or drop-down: its band with the columns, plus look settings that
-    /// the stand-in keeps and does not use.
+    /// Layout of a grid, combo or drop-down: its band with the columns, AutoFitStyle (with
+    /// ResizeAllColumns the shown columns share the grid's width), plus look settings that the
+    /// stand-in keeps and does not use.
     /// </summary>
     public class UltraGridLayout
     {
@@ -674,6 +675,10 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridOverride over = DisplayLayout.Override;
             m_view.ReadOnly = over.CellClickAction == CellClickAction.RowSelect;
             m_view.SelectionMode = m_view.ReadOnly ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
+            bool fit = DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns;
+            m_view.AutoSizeColumnsMode = fit ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            // Mono's Fill can overrun the width by a pixel; fitted columns need no sideways scroll.
+            m_view.ScrollBars = fit ? ScrollBars.Vertical : ScrollBars.Both;
             m_view.Rows.Clear();
             string shown = string.Join("|", columns.Select(c => c.Key + c.Hidden + IsDropDown(c)));
             if (shown != m_shownColumns)
