@@ -22,7 +22,7 @@ namespace TelvaRix.Tests
     public class AccountManagerDesktopTests : IDisposable
     {
         private readonly List<string> mFiles = new List<string>();
-        private readonly Form mHost = new Form();
+        private readonly Form mHost = new Form { Size = new System.Drawing.Size(1000, 600) };
         private readonly AccountManagerDesktop mDesktop = new AccountManagerDesktop { Dock = DockStyle.Fill };
         private readonly AccountManagerDashboardUserCtrl mDashboard;
         private readonly UltraExplorerBar mBar;
@@ -118,13 +118,7 @@ namespace TelvaRix.Tests
         [Fact]
         public void DeletedItemAndGroupLeaveTheBarAndTheFile()
         {
-            string file = Open(NewFileWithPassword());
-            GroupData grpData = Data.CreateGroup();
-            Data.AccountGroupData.Add(grpData.Guid, grpData);
-            Data.CreateItem(grpData).Title = "a";
-            Data.CreateItem(grpData).Title = "b";
-            mDesktop.SaveDB();
-            Open(file);
+            string file = Open(FileWithGroup("a", "b"));
             UltraExplorerBarGroup group = mBar.Groups.Single();
 
             Answer(f => Click(f, "Yes"));
@@ -137,13 +131,54 @@ namespace TelvaRix.Tests
             Open(file);
             Assert.Equal("b", mBar.Groups.Single().Items.Single().Text);
 
+            mBar.Groups[0].Items[0].Active = true;
             Answer(f => Click(f, "Yes"));
             mDashboard.OnDeleteGroup(new IGMenuItem("Delete Group...") { Tag = mBar.Groups[0] }, EventArgs.Empty);
             Check();
             Assert.Empty(mBar.Groups);
+            Assert.DoesNotContain(Panes(), c => c.Visible);
             mDesktop.SaveDB();
             Open(file);
             Assert.Empty(mBar.Groups);
+        }
+
+        [Fact]
+        public void PanesRebuiltByEditGroupWhileHiddenAreLaidOutWhenShown()
+        {
+            Open(FileWithGroup("a", "b"));
+            UltraExplorerBarGroup group = mBar.Groups.Single();
+            group.Items[1].Active = true;
+            group.Items[0].Active = true;
+            Answer(f =>
+            {
+                Find(f, "tbxName").Text = "Mail";
+                AddField(((UltraGrid)Find(f, "grdFields")).Controls.OfType<DataGridView>().Single(), "User");
+                Click(f, "OK");
+            });
+            mDashboard.OnEditGroup(new IGMenuItem("Edit Group") { Tag = group }, EventArgs.Empty);
+            Check();
+            int width = Find(Pane(), "tbxTitle").Width;
+
+            group.Items[1].Active = true;
+            List<Control> editors = Pane().Controls.Cast<Control>().Where(c => c.Left > 100).ToList();
+            Assert.Equal(2, editors.Count);
+            Assert.All(editors, c => Assert.Equal(width, c.Width));
+            Assert.True(width > 60);
+        }
+
+        [Fact]
+        public void ClosingOrARefusedOpenLeavesThePageEmpty()
+        {
+            string other = FileWithGroup("b");
+            Open(FileWithGroup("a"));
+            mBar.Groups[0].Items[0].Active = true;
+            // As File > Open does: the open file is closed, then the next one is refused.
+            Assert.True(mDesktop.CloseDB());
+            Answer(f => Click(f, "Cancel"));
+            Assert.Throws<Exception>(() => mDesktop.OpenDB(other));
+            Check();
+            Assert.Empty(mBar.Groups);
+            Assert.Empty(Panes());
         }
 
         [Fact]
@@ -190,6 +225,20 @@ namespace TelvaRix.Tests
             return file;
         }
 
+        /// <summary>
+        /// A file with one group holding items of these titles.
+        /// </summary>
+        private string FileWithGroup(params string[] titles)
+        {
+            string file = Open(NewFileWithPassword());
+            GroupData grpData = Data.CreateGroup();
+            Data.AccountGroupData.Add(grpData.Guid, grpData);
+            foreach (string title in titles)
+                Data.CreateItem(grpData).Title = title;
+            mDesktop.SaveDB();
+            return file;
+        }
+
         private string Open(string file)
         {
             Answer(f => Enter(f, "pw"));
@@ -206,9 +255,14 @@ namespace TelvaRix.Tests
             view.EndEdit();
         }
 
+        private IEnumerable<AccountDetailItemUserCtrl> Panes()
+        {
+            return All(mDesktop).OfType<AccountDetailItemUserCtrl>();
+        }
+
         private AccountDetailItemUserCtrl Pane()
         {
-            return All(mDesktop).OfType<AccountDetailItemUserCtrl>().Single(c => c.Visible);
+            return Panes().Single(c => c.Visible);
         }
 
         private static void Enter(Form f, string password)

@@ -34,6 +34,7 @@ namespace TelvaRix.AccountManager.Desktop
             this.Name = "AccountDetailItemUserCtrl";
             this.Size = new System.Drawing.Size(509, 486);
             this.Resize += new System.EventHandler(this.AccountDetailItemUserCtrl_Resize);
+            this.VisibleChanged += new System.EventHandler(this.AccountDetailItemUserCtrl_Resize);
             this.ResumeLayout(false);
         }
 

@@ -123,6 +123,10 @@ namespace TelvaRix.AccountManager.Desktop
 
         #region Event Handlers
 
+        /// <summary>
+        /// Raised on Resize and VisibleChanged, so a panel rebuilt while hidden is laid out when
+        /// it is shown.
+        /// </summary>
         private void AccountDetailItemUserCtrl_Resize(object sender, EventArgs e)
         {
             ResizeControl();

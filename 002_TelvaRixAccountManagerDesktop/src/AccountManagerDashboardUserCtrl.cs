@@ -211,10 +211,11 @@ namespace TelvaRix.AccountManager.Desktop
                     if (data == null )
                         return;
 
-                    // Order: remove from the data cache, hide the detail panel, then remove the
-                    // header from the bar.
+                    // Order: remove from the data cache, hide the detail panels of its items,
+                    // then remove the header from the bar.
                     AccountDataManager.GetInstance().DeleteGroup(data);
-                    DetailControl.DeleteData(data);
+                    foreach (ItemData itemData in data.ItemDataList)
+                        DetailControl.DeleteData(itemData);
 
                     group.ExplorerBar.Groups.Remove(group);
                 }

@@ -129,6 +129,11 @@ namespace TelvaRix.AccountManager.Desktop
                 }
             }
 
+            // Reached after Yes or No: the page is cleared as the Checkmark dashboard is.
+            AccountDataManager.GetInstance().ClearAll();
+            DashboardView.BuildDashboard(AccountDataManager.GetInstance());
+            DetailView.ClearAll();
+
             return true;
         }
     }   

@@ -115,7 +115,8 @@ namespace TelvaRix.AccountManager.Desktop
                     // when CreateDetailControl first builds them.
                     ctrl.InitializeControls(grpData.LayoutDataMgr);
 
-                    // Only the visible panel is resized.
+                    // Only the visible panel is resized here. A hidden one is laid out when
+                    // it is shown.
                     if (_activeControl == ctrl)
                         ctrl.ResizeControl();                    
                 }
