@@ -194,20 +194,17 @@ namespace TelvaRix.Checkmark.UI.Desktop
         }
 
         /// <summary>
-        /// Saves the pane shown before into its item and regroups the rows, then shows a new pane for the
-        /// selected item: a ChecklistDetailUserCtrl for a checklist, a TaskDetailUserCtrl for a task.
+        /// Saves the pane shown before into its item and regroups the rows, then shows a new pane
+        /// for the selected item: a ChecklistDetailUserCtrl for a checklist, a TaskDetailUserCtrl
+        /// for a task.
         /// </summary>
         private void grdItems_AfterRowActivate(object sender, EventArgs e)
         {
-            if (m_ctrlDetail != null)
-            {
-                m_ctrlDetail.SaveData();
-            }
+            // Shows every item again, so an item whose due date moved joins its new bucket.
+            SaveData();
             ClearWorkSpace();
 
             UltraGridRow row = this.grdItems.ActiveRow;
-            // Shows every item again, so an item whose due date moved joins its new bucket.
-            this.grdItems.Rows.Refresh(RefreshRow.FireInitializeRow);
             BaseCalData data = GetRowData(row);
             if (data.ItemType == enumItemType.CHECKLIST)
             {
