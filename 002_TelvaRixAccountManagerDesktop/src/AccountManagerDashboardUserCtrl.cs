@@ -140,21 +140,23 @@ namespace TelvaRix.AccountManager.Desktop
 
             UltraExplorerBar expBar = item.Tag as UltraExplorerBar;
            
-            AccountManagerGroupForm frm = new AccountManagerGroupForm(true);
-            frm.GrpData = AccountDataManager.GetInstance().CreateGroup();
-            DialogResult result = frm.ShowDialog();
+            using (AccountManagerGroupForm frm = new AccountManagerGroupForm(true))
+            {
+                frm.GrpData = AccountDataManager.GetInstance().CreateGroup();
+                DialogResult result = frm.ShowDialog();
 
-            if (result != DialogResult.OK)
-                return;
+                if (result != DialogResult.OK)
+                    return;
 
-            UltraExplorerBarGroup group = expBar.Groups.Add();
-            group.Settings.Style = GroupStyle.LargeImagesWithText;
-            group.Text = frm.GrpData.Title;
-            group.Tag = frm.GrpData;
+                UltraExplorerBarGroup group = expBar.Groups.Add();
+                group.Settings.Style = GroupStyle.LargeImagesWithText;
+                group.Text = frm.GrpData.Title;
+                group.Tag = frm.GrpData;
 
-            // Keyed by the group's Guid. Dictionary.Add throws on a duplicate key, and
-            // CreateDetailControl looks up an item's group in this dictionary.
-            AccountDataManager.GetInstance().AccountGroupData.Add( frm.GrpData.Guid, frm.GrpData );
+                // Keyed by the group's Guid. Dictionary.Add throws on a duplicate key, and
+                // CreateDetailControl looks up an item's group in this dictionary.
+                AccountDataManager.GetInstance().AccountGroupData.Add( frm.GrpData.Guid, frm.GrpData );
+            }
         }
 
         internal void OnEditGroup(object sender, EventArgs e)
@@ -165,27 +167,29 @@ namespace TelvaRix.AccountManager.Desktop
 
             UltraExplorerBarGroup group = item.Tag as UltraExplorerBarGroup;
 
-            AccountManagerGroupForm frm = new AccountManagerGroupForm(false);                        
-            frm.GrpData = group.Tag as GroupData;
-            DialogResult result = frm.ShowDialog();
-
-            if (result != DialogResult.OK)
-                return;
-
-            // Only the header text and the item images are refreshed here. Detail panels are
-            // rebuilt below.
-            group.Text = frm.GrpData.Title;
-            
-            // update group image
-            foreach( UltraExplorerBarItem grpItem in group.Items )
+            using (AccountManagerGroupForm frm = new AccountManagerGroupForm(false))
             {
-                // Every item in a group shows the group's image. OnNewItem applies the same rule.
-                grpItem.Settings.AppearancesLarge.Appearance.Image = ImageDataManager.GetInstance().GetImageById(frm.GrpData.Image);
-            }
+                frm.GrpData = group.Tag as GroupData;
+                DialogResult result = frm.ShowDialog();
 
-            // Rebuilds the detail panels already created for this group's items against the
-            // group's layout.
-            DetailControl.RefreshItemControls( frm.GrpData );
+                if (result != DialogResult.OK)
+                    return;
+
+                // Only the header text and the item images are refreshed here. Detail panels are
+                // rebuilt below.
+                group.Text = frm.GrpData.Title;
+            
+                // update group image
+                foreach( UltraExplorerBarItem grpItem in group.Items )
+                {
+                    // Every item in a group shows the group's image. OnNewItem applies the same rule.
+                    grpItem.Settings.AppearancesLarge.Appearance.Image = ImageDataManager.GetInstance().GetImageById(frm.GrpData.Image);
+                }
+
+                // Rebuilds the detail panels already created for this group's items against the
+                // group's layout.
+                DetailControl.RefreshItemControls( frm.GrpData );
+            }
         }
 
         internal void OnDeleteGroup(object sender, EventArgs e)

@@ -61,22 +61,25 @@ namespace TelvaRix.AccountManager.Desktop
                 }
 
                 // if not set, brings up dialog to set and continue UI
-                MasterPasswordEditForm frm = new MasterPasswordEditForm();
-                // Cancelling the set-password dialog aborts the open.
-                if (frm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                using (MasterPasswordEditForm frm = new MasterPasswordEditForm())
                 {
-                    throw new Exception( "master password not set." );
+                    // Cancelling the set-password dialog aborts the open.
+                    if (frm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                    {
+                        throw new Exception( "master password not set." );
+                    }
                 }
             }
             else
             {
                 // if set, prompt master password
-                MasterPasswordEnterForm enterPwdForm = new MasterPasswordEnterForm();
-
-                // Cancelling the password prompt aborts the open as well.
-                if (enterPwdForm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                using (MasterPasswordEnterForm enterPwdForm = new MasterPasswordEnterForm())
                 {
-                    throw new Exception( "invalid master password.");
+                    // Cancelling the password prompt aborts the open as well.
+                    if (enterPwdForm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                    {
+                        throw new Exception( "invalid master password.");
+                    }
                 }
             }
 
@@ -92,10 +95,11 @@ namespace TelvaRix.AccountManager.Desktop
         /// </summary>
         public bool ValidateMasterPassword()
         {            
-            MasterPasswordEnterForm enterPwdForm = new MasterPasswordEnterForm();
-
-            DialogResult result = enterPwdForm.ShowDialog();
-            return ( result== DialogResult.OK );
+            using (MasterPasswordEnterForm enterPwdForm = new MasterPasswordEnterForm())
+            {
+                DialogResult result = enterPwdForm.ShowDialog();
+                return ( result== DialogResult.OK );
+            }
         }
 
         public void SaveDB()

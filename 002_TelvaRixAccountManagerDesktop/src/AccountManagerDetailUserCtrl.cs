@@ -36,6 +36,12 @@ namespace TelvaRix.AccountManager.Desktop
         {
             pnlDetail.ClientArea.Controls.Clear();
 
+            // The removed panels are disposed, so the one last shown is no longer the active one.
+            foreach (Control ctrl in _dictGuidToControl.Values)
+            {
+                ctrl.Dispose();
+            }
+            _activeControl = null;
             _dictGuidToControl.Clear();
         }
 

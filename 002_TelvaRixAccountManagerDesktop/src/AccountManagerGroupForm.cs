@@ -21,11 +21,13 @@ namespace TelvaRix.AccountManager.Desktop {
         public AccountManagerGroupForm(bool bIsNew)
         {
             InitializeComponent();
-            // The two dropdowns are created here, not in the designer code, so they are not in the
-            // components container. They must exist before the grid's DataSource is set, because
-            // InitializeLayout attaches them as value lists.
+            // The two dropdowns are created here, not in the designer code, and are added to the
+            // components container so that Dispose releases them. They must exist before the
+            // grid's DataSource is set, because InitializeLayout attaches them as value lists.
             this.ultraDropDownControlType = new Infragistics.Win.UltraWinGrid.UltraDropDown();
             this.ultraDropDownEditBoxType = new Infragistics.Win.UltraWinGrid.UltraDropDown();
+            this.components.Add(this.ultraDropDownControlType);
+            this.components.Add(this.ultraDropDownEditBoxType);
 
             Text = bIsNew ? "New Group" : "Edit Group";
         }
@@ -54,7 +56,10 @@ namespace TelvaRix.AccountManager.Desktop {
             ultraDropDownEditBoxType.DisplayMember = "Type";
             ultraDropDownEditBoxType.DisplayLayout.Bands[0].Columns["ID"].Hidden = true;
 
+            // Showing the stored title is no edit, so it does not mark the group modified.
+            tbxName.ValueChanged -= new EventHandler(tbxName_ValueChanged);
             tbxName.Text = GrpData.Title;
+            tbxName.ValueChanged += new EventHandler(tbxName_ValueChanged);
 
             ddbtnIcon.Appearance.Image = (Bitmap)ImageDataManager.GetInstance().GetImageById(GrpData.Image);
 
@@ -130,7 +135,7 @@ namespace TelvaRix.AccountManager.Desktop {
             }
             else if (activeCell.Column.Key == "Type")
             {
-                if (activeCell.Value == null)
+                if (activeCell.Value == null || activeCell.Value == DBNull.Value)
                 {
                     e.Cancel = true;
                 }
@@ -219,7 +224,8 @@ namespace TelvaRix.AccountManager.Desktop {
         /// </summary>
         private ContextMenuStrip CreateContextMenu(UltraGridRow row)
         {
-            ContextMenuStrip cms = new ContextMenuStrip();
+            // The menu goes in the components container, so the form's Dispose releases it.
+            ContextMenuStrip cms = new ContextMenuStrip(this.components);
 
             if (row.Index > 0)
             {

@@ -929,7 +929,7 @@ namespace Infragistics.Win.UltraWinGrid
     /// A drop-down list over a DataTable, used as a grid column's ValueList: each row gives a
     /// DataValue (ValueMember) shown as its DisplayMember.
     /// </summary>
-    public class UltraDropDown : ISupportInitialize, IValueList
+    public class UltraDropDown : Component, ISupportInitialize, IValueList
     {
         private DataTable m_table;
 
