@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using TelvaRix.Checkmark.Data;
 using TelvaRix.Checkmark.UI.ChecklistView;
@@ -88,6 +90,10 @@ namespace TelvaRix.Tests
             WriteFile(true);
             Assert.True(mView.OpenFile(mFile));
             Assert.True(Tree.Nodes[0].Checked);
+            // Opening again leaves one drag handler, so a drag starts one drag operation.
+            object itemDragKey = typeof(TreeView).GetField("ItemDragEvent", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Tree);
+            Assert.Single(events[itemDragKey].GetInvocationList());
         }
 
         [Fact]

@@ -20,6 +20,11 @@ namespace TelvaRix.Checkmark.UI.ChecklistView
             get { return tvwChecklist; }
         }
 
+        /// <summary>
+        /// The bold font of category and root nodes, made on the first such node.
+        /// </summary>
+        private Font _fontBold;
+
         #region Context Menu
 
         private System.ComponentModel.IContainer components;
@@ -174,8 +179,11 @@ namespace TelvaRix.Checkmark.UI.ChecklistView
 
                 if (result == DialogResult.No) return;
                 
+                TreeNode nodeParent = node.Parent;
                 node.Nodes.Clear();
                 node.Parent.Nodes.Remove(node);
+                // The parent's tick follows the children left. A parent left empty keeps its tick.
+                if (nodeParent.Nodes.Count > 0) CheckParentNodes(nodeParent);
 
             }
 
@@ -187,8 +195,10 @@ namespace TelvaRix.Checkmark.UI.ChecklistView
 
                 if (result == DialogResult.No) return;
                 
+                TreeNode nodeParent = node.Parent;
                 node.Nodes.Clear();
                 node.Parent.Nodes.Remove(node);
+                if (nodeParent.Nodes.Count > 0) CheckParentNodes(nodeParent);
 
             }
 
@@ -211,8 +221,9 @@ namespace TelvaRix.Checkmark.UI.ChecklistView
             TreeNode node = new TreeNode();
             node.Text = data.GetTitle();
 
+            // One bold font serves every such node, and Dispose releases it.
             if (data.CanHaveChildren())
-                node.NodeFont = new Font(tvwChecklist.Font, FontStyle.Bold);
+                node.NodeFont = _fontBold ?? (_fontBold = new Font(tvwChecklist.Font, FontStyle.Bold));
 
             ParentNodes.Add(node);
             node.Tag = data;
@@ -476,6 +487,8 @@ namespace TelvaRix.Checkmark.UI.ChecklistView
         {
             if (disposing && components != null)
                 components.Dispose();
+            if (disposing && _fontBold != null)
+                _fontBold.Dispose();
 
             base.Dispose(disposing);
         }
@@ -647,8 +660,16 @@ namespace TelvaRix.Checkmark.UI.ChecklistView
         #endregion
 
         #region Drag Drop
+        /// <summary>
+        /// Called on every LoadData, so each handler is removed before it is added and stays
+        /// attached once.
+        /// </summary>
         private void SetDragDropEventHandlers()
         {
+            tvwChecklist.ItemDrag -= new ItemDragEventHandler(tvwChecklist_ItemDrag);
+            tvwChecklist.DragEnter -= new DragEventHandler(tvwChecklist_DragEnter);
+            tvwChecklist.DragDrop -= new DragEventHandler(tvwChecklist_DragDrop);
+            tvwChecklist.DragOver -= new DragEventHandler(tvwChecklist_DragOver);
             tvwChecklist.ItemDrag += new ItemDragEventHandler(tvwChecklist_ItemDrag);
             tvwChecklist.DragEnter += new DragEventHandler(tvwChecklist_DragEnter);
             tvwChecklist.DragDrop += new DragEventHandler(tvwChecklist_DragDrop);
@@ -708,7 +729,11 @@ namespace TelvaRix.Checkmark.UI.ChecklistView
                 nodeDes.Expand();
             }
 
+            TreeNode nodeOldParent = nodeSrc.Parent;
             nodeSrc.Remove();
+            // Both parents' ticks follow their children now. An old parent left empty keeps its tick.
+            if (nodeOldParent.Nodes.Count > 0) CheckParentNodes(nodeOldParent);
+            CheckParentNodes(newNode.Parent);
             ((TreeView)sender).SelectedNode = newNode;
 
             IsModified = true;
