@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Security;
+using System.Xml;
 using Infragistics.Win;
 using Mono.Data.Sqlite;
 using TelvaRix.Checkmark.Data;
@@ -108,6 +109,7 @@ namespace TelvaRix.Tests
             mgr.Save();
             Assert.False(mgr.IsModified());
             Assert.True(task.ID > 0);
+            Assert.Same(task, mgr.GetDataByID(task.ID));
 
             mgr = Load();
             Assert.Equal(2, mgr.mlstData.Count);
@@ -161,7 +163,7 @@ namespace TelvaRix.Tests
                 + "<Item Type=\"0\" Title=\"Pack\" Checked=\"False\" Expanded=\"True\">"
                 + "<Item Type=\"1\" Title=\"Socks\" Checked=\"1\" /><Item Type=\"1\" Title=\"Map\" Checked=\"False\" Color=\"5\" /></Item>"
                 + "<Item Type=\"2\" ItemId=\"7\" Checked=\"True\" />"
-                + "<Item Type=\"0\" Title=\"Later\" Checked=\"True\" Expanded=\"False\" /></Checklist>");
+                + "<Item Type=\"0\" Title=\"Later\" Checked=\"True\" Expanded=\"False\" ShowTotal=\"True\" Shade=\"2\" /></Checklist>");
             ChecklistDataManager mgr = Load();
             ChecklistData list = mgr.mlstData.Single();
             list.LoadListData();
@@ -188,6 +190,22 @@ namespace TelvaRix.Tests
             Assert.Contains("Owner=\"me\"", list.ListDataXml);
             Assert.Contains("Color=\"5\"", list.ListDataXml);
             Assert.Throws<FormatException>(() => new ChecklistReader().ReadListData("<Checklist><Item Type=\"9\" /></Checklist>"));
+
+            // A copy of a category writes what the category does, ShowTotal and unread attributes too.
+            CategoryItemData later = (CategoryItemData)list.RootNode.getChildren()[2].data;
+            Func<BaseItemData, string> write = data =>
+            {
+                StringWriter text = new StringWriter();
+                using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { ConformanceLevel = ConformanceLevel.Fragment }))
+                {
+                    writer.WriteStartElement("Item");
+                    data.WriteXmlString(writer);
+                    writer.WriteEndElement();
+                }
+                return text.ToString();
+            };
+            Assert.Contains("ShowTotal=\"True\" Checked=\"True\" Expanded=\"False\" Shade=\"2\"", write(later));
+            Assert.Equal(write(later), write(new CategoryItemData(later)));
         }
 
         [Fact]

@@ -94,7 +94,10 @@ namespace TelvaRix.Checkmark.Data
 						data.RowState = enumRowState.UNCHANGED;
 						break;
 					case enumRowState.NEW:
+						// Saving gives the item its database id, and the map is keyed by it from now on.
+						mIDToCalDataMap.Remove(data.ID);
 						data.SaveData();
+						mIDToCalDataMap[data.ID] = data;
 						data.RowState = enumRowState.UNCHANGED;
 						break;
 					case enumRowState.DELETED:
@@ -108,8 +111,6 @@ namespace TelvaRix.Checkmark.Data
 			
 			foreach(ChecklistData data in lstToRemove)
 			{
-				// After saving, a NEW item's ID is its database id, but the map is still keyed by
-				// its old temporary id.
 				mIDToCalDataMap.Remove(data.ID);
 				mlstData.Remove(data);
 			}

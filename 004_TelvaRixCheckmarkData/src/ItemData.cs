@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using System.Collections;
 using System.Collections.Specialized;
 
 namespace TelvaRix.Checkmark.Data
@@ -42,11 +43,14 @@ namespace TelvaRix.Checkmark.Data
 		}
 		
 		/// <summary>
-		/// The copy constructor leaves _mapAttibToValue null, so WriteXmlString on a copy would
-		/// throw.
+		/// The copy gets its own map with the same attributes, so it writes what the source would.
 		/// </summary>
 		public BaseItemData(BaseItemData data)
 		{
+			_mapAttibToValue = new OrderedDictionary();
+			foreach(DictionaryEntry entry in data._mapAttibToValue){
+				_mapAttibToValue.Add(entry.Key, entry.Value);
+			}
 		}
 		
 		protected string GetStringAttribute(XmlAttributeCollection attribs, string strName)
@@ -173,6 +177,7 @@ namespace TelvaRix.Checkmark.Data
 		public CategoryItemData(CategoryItemData data) :base (data)
 		{
 			BGColor = data.BGColor;
+			ShowTotal = data.ShowTotal;
 			ItemState = new CategoryItemState(data.ItemState as CategoryItemState);
 		}
 
