@@ -96,6 +96,11 @@ namespace TelvaRix.Tests
             Assert.Equal("Call", Field<UltraTextEditor>(Assert.IsType<TaskDetailUserCtrl>(Pane), "tbxTitle").Text);
             trip.Activate();
             Assert.IsType<ChecklistDetailUserCtrl>(Pane);
+
+            // Rows whose due-date cell holds nothing group together under the empty key.
+            foreach (UltraGridRow row in Grid.Rows.GetAllNonGroupByRows()) row.Cells["Due Date"].Value = null;
+            Grid.DisplayLayout.Bands[0].SortedColumns.Add(Grid.DisplayLayout.Bands[0].Columns["Due Date"], true, true);
+            Assert.Equal(new object[] { "" }, Grid.Rows.Select(r => ((UltraGridGroupByRow)r).Value));
         }
 
         [Fact]

@@ -42,7 +42,7 @@ namespace TelvaRix.Checkmark.UI.Desktop
         {
             // This must trim exactly as GetGroupByValue does, or a row will not match the group
             // built from its own value.
-            String duedateValue = row.Cells[groupbyRow.Column].Value.ToString();
+            String duedateValue = Convert.ToString(row.Cells[groupbyRow.Column].Value);
             
             if (String.IsNullOrEmpty(duedateValue))
                 duedateValue = String.Empty;
@@ -57,7 +57,7 @@ namespace TelvaRix.Checkmark.UI.Desktop
             else if (duedateValue.StartsWith("Future", StringComparison.Ordinal))
                 duedateValue = duedateValue.Substring(0, 6);
 
-            // The comparison ignores case. A null cell value here throws, unlike GetGroupByValue,
+            // The comparison ignores case. A null cell value counts as empty, as in GetGroupByValue,
             // which maps a null group value to an empty key.
             return (0 == String.Compare(groupbyRow.Value.ToString(), duedateValue, true));
         }
