@@ -156,6 +156,7 @@ namespace TelvaRix.Checkmark.UI.ChecklistView
         private void mnuDeleteItem_Click(object sender, EventArgs e)
         {
             TreeNode node = tvwChecklist.SelectedNode;
+            TreeNode nodeParent = node.Parent;
             BaseItemData data = node.Tag as BaseItemData;
 
             // For the root, all children are cleared but the root itself always stays.
@@ -179,11 +180,8 @@ namespace TelvaRix.Checkmark.UI.ChecklistView
 
                 if (result == DialogResult.No) return;
                 
-                TreeNode nodeParent = node.Parent;
                 node.Nodes.Clear();
                 node.Parent.Nodes.Remove(node);
-                // The parent's tick follows the children left. A parent left empty keeps its tick.
-                if (nodeParent.Nodes.Count > 0) CheckParentNodes(nodeParent);
 
             }
 
@@ -195,13 +193,13 @@ namespace TelvaRix.Checkmark.UI.ChecklistView
 
                 if (result == DialogResult.No) return;
                 
-                TreeNode nodeParent = node.Parent;
                 node.Nodes.Clear();
                 node.Parent.Nodes.Remove(node);
-                if (nodeParent.Nodes.Count > 0) CheckParentNodes(nodeParent);
 
             }
 
+            // The parent's tick follows the children left. The root has no parent.
+            CheckParentNodes(nodeParent);
             IsModified = true;
         }
         #endregion
@@ -440,11 +438,12 @@ namespace TelvaRix.Checkmark.UI.ChecklistView
 
         /// <summary>
         /// Walks upward from nodeParent. Each ancestor ends up ticked only when every one of its
-        /// direct children is ticked. The loop breaks at the first unticked child.
+        /// direct children is ticked. The loop breaks at the first unticked child. A parent left
+        /// with no children, after a delete or a drag, keeps its tick.
         /// </summary>
         private void CheckParentNodes(TreeNode nodeParent)
         {
-            if (nodeParent == null) return;
+            if (nodeParent == null || nodeParent.Nodes.Count == 0) return;
             Boolean isAllChecked = false;
             foreach (TreeNode child in nodeParent.Nodes)
             {
@@ -731,8 +730,8 @@ namespace TelvaRix.Checkmark.UI.ChecklistView
 
             TreeNode nodeOldParent = nodeSrc.Parent;
             nodeSrc.Remove();
-            // Both parents' ticks follow their children now. An old parent left empty keeps its tick.
-            if (nodeOldParent.Nodes.Count > 0) CheckParentNodes(nodeOldParent);
+            // Both parents' ticks follow their children now.
+            CheckParentNodes(nodeOldParent);
             CheckParentNodes(newNode.Parent);
             ((TreeView)sender).SelectedNode = newNode;
 
