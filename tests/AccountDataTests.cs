@@ -236,7 +236,7 @@ namespace TelvaRix.Tests
             }
             string file = Path.GetTempFileName();
             files.Add(file);
-            Execute(file, File.ReadAllText(Path.Combine(dir, "001_TelvaRixAccountManagerDatabase", "schema.sql")));
+            Execute(file, File.ReadAllText(Path.Combine(dir, "TelvaRix.AccountManager.Database", "schema.sql")));
             return file;
         }
 

@@ -13,7 +13,7 @@ using Xunit;
 namespace TelvaRix.Tests
 {
     /// <summary>
-    /// Each test gets a new Checkmark file made from 004's schema.sql. ChecklistDataManager,
+    /// Each test gets a new Checkmark file made from TelvaRix.Checkmark.Data's schema.sql. ChecklistDataManager,
     /// CheckmarkDatabase and SettingsModel are singletons, hence the collection.
     /// </summary>
     [Collection("Checkmark data")]

@@ -1,4 +1,4 @@
--- A new, empty Account Manager file: sqlite3 FILE < 001_TelvaRixAccountManagerDatabase/schema.sql
+-- A new, empty Account Manager file: sqlite3 FILE < TelvaRix.AccountManager.Database/schema.sql
 -- Each row keeps its record as the XML that the record's SaveData writes.
 CREATE TABLE AccountGroup (_id INTEGER PRIMARY KEY AUTOINCREMENT, Data TEXT);
 CREATE TABLE AccountItem (_id INTEGER PRIMARY KEY AUTOINCREMENT, Data TEXT);

@@ -1,4 +1,4 @@
--- A new, empty Checkmark file: sqlite3 FILE < 004_TelvaRixCheckmarkData/schema.sql
+-- A new, empty Checkmark file: sqlite3 FILE < TelvaRix.Checkmark.Data/schema.sql
 -- Checklists and tasks: the real values live in Detail (the DetailData XML) and Data (the list
 -- XML); the other columns get placeholder values from CheckmarkDatabase.InsertChecklist.
 CREATE TABLE Checklist (
