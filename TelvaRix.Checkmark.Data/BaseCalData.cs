@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using TelvaRix.Checkmark.Models.Settings;
 using TelvaRix.Utilities;
 
 namespace TelvaRix.Checkmark.Data
@@ -82,8 +83,8 @@ namespace TelvaRix.Checkmark.Data
 			ID = -1;
 			ItemType = enumItemType.CHECKLIST;
 			Title = string.Empty;
-			Group = 1;
-			Priority = 0;
+			Group = GroupModels.GROUP_DEFAULT;
+			Priority = PriorityModels.PRIORITY_NONE;
 			Note = string.Empty;
 			ActiveType = ActiveTypes.Active;
 			IsDeleted = false;
@@ -122,7 +123,7 @@ namespace TelvaRix.Checkmark.Data
 			if(name == "Type"){
 				// Any Type value other than 0 reads as TASK. A non-numeric value throws
 				// FormatException.
-				ItemType = (enumItemType)(int.Parse(attrib.Value) == 0 ? enumItemType.CHECKLIST : enumItemType.TASK);
+				ItemType = int.Parse(attrib.Value) == 0 ? enumItemType.CHECKLIST : enumItemType.TASK;
 			}else if(name == "Title"){
 				Title = attrib.Value;
 			}else if(name == "Note"){

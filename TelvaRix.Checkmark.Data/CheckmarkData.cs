@@ -20,9 +20,9 @@ namespace TelvaRix.Checkmark.Data
 			// The database must be opened before the checklist and category tables are read.
 			db.LoadDatabaseFile(strDBFilePath);
 			
-			DataTable calendarTable = db.GetChecklistTable();
+			DataTable checklistTable = db.GetChecklistTable();
 			ChecklistDataManager calDataManager = ChecklistDataManager.GetInsance();
-			calDataManager.LoadData(calendarTable);
+			calDataManager.LoadData(checklistTable);
 			
 			SettingsModel settingsModel = SettingsModel.GetInstance();
 			settingsModel.LoadData(db.GetGroupTable());

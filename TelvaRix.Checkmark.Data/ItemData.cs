@@ -89,11 +89,11 @@ namespace TelvaRix.Checkmark.Data
 		/// </summary>
 		protected void ReadChecked(string strValue)
 		{
-			bool bTemp;
-			if(bool.TryParse(strValue, out bTemp)){
-				ItemState.Checked = bTemp;
+			bool bChecked;
+			if(bool.TryParse(strValue, out bChecked)){
+				ItemState.Checked = bChecked;
 			}else{
-			    ItemState.Checked = strValue == "1" ? true : false;
+			    ItemState.Checked = strValue == "1";
 			}
 		}
 		

@@ -54,10 +54,10 @@ namespace TelvaRix.Checkmark.Models.Settings
             mGroupList.Clear();
             // Built-in groups are re-added with every load and use zero or negative ids, so user
             // rows are expected to carry positive ids to stay distinct.
-            mGroupList.Add(GetDefaultGroupData(0, ALL));
-            mGroupList.Add(GetDefaultGroupData(-1, FAVORITES));
-            mGroupList.Add(GetDefaultGroupData(-2, TRASH));
-            mGroupList.Add(GetDefaultGroupData(-3, FINISHED));
+            mGroupList.Add(GetDefaultGroupData(GROUP_ALL, ALL));
+            mGroupList.Add(GetDefaultGroupData(GROUP_FAVORITES, FAVORITES));
+            mGroupList.Add(GetDefaultGroupData(GROUP_TRASH, TRASH));
+            mGroupList.Add(GetDefaultGroupData(GROUP_FINISHED, FINISHED));
 
             // Columns "_id", "Name" and "Visible" must exist; a non-numeric or empty "_id" makes
             // Convert.ToInt32 throw part way, leaving the built-ins and the rows read so far.
@@ -67,7 +67,7 @@ namespace TelvaRix.Checkmark.Models.Settings
                 model.Id = Convert.ToInt32(row["_id"].ToString());
                 model.Name = row["Name"].ToString();
                 // Only the text "1" counts as visible; "0", "true" or DBNull all give false.
-                model.Visible = (row["Visible"].ToString().Equals("1") ? true : false);
+                model.Visible = row["Visible"].ToString().Equals("1");
                 model.Default = false;
 
                 mGroupList.Add(model);

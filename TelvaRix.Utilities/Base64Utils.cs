@@ -10,27 +10,24 @@ namespace TelvaRix.Utilities
     public class Base64Utils
     {
         /// <summary>
-        /// Encodes into ASCI type Base 64 string
+        /// Encodes into ASCII type Base 64 string
         /// </summary>
         public static string EncodeTo64(string toEncode)
         {
             // Characters outside ASCII become '?' before encoding, so they are lost.
             byte[] toEncodeAsBytes= System.Text.Encoding.ASCII.GetBytes(toEncode);
-            string returnValue= System.Convert.ToBase64String(toEncodeAsBytes);
-            return returnValue;
+            return System.Convert.ToBase64String(toEncodeAsBytes);
         }
 
         /// <summary>
-        /// Decodes into ASCI type Base64 string
+        /// Decodes into ASCII type Base64 string
         /// </summary>
         public static string DecodeFrom64(string encodedData)
         {
             // Throws FormatException when the input is not valid Base64.
             byte[] encodedDataAsBytes= 
                 System.Convert.FromBase64String(encodedData);
-            string returnValue =
-               System.Text.Encoding.ASCII.GetString(encodedDataAsBytes);
-            return returnValue;
+            return System.Text.Encoding.ASCII.GetString(encodedDataAsBytes);
         }
     }
 }

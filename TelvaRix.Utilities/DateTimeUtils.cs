@@ -24,9 +24,7 @@ namespace TelvaRix.Utilities
             }
             // Parts are month/day/year, so "3/24/2006" becomes March 24, 2006. Non-numeric or
             // out-of-range parts throw.
-            DateTime date= new DateTime(int.Parse(arrDateSplitted[2]), int.Parse(arrDateSplitted[0]), int.Parse(arrDateSplitted[1]));
-
-            return date;
+            return new DateTime(int.Parse(arrDateSplitted[2]), int.Parse(arrDateSplitted[0]), int.Parse(arrDateSplitted[1]));
         }
 
         /// <summary>
@@ -49,31 +47,28 @@ namespace TelvaRix.Utilities
             }
             // Adds one to the month to undo the zero-based month written by
             // ConvertToDateFormatDetail.
-            DateTime date = new DateTime(int.Parse(arrDateSplitted[0]), int.Parse(arrDateSplitted[1]) + 1, int.Parse(arrDateSplitted[2]));
-
-            return date;
+            return new DateTime(int.Parse(arrDateSplitted[0]), int.Parse(arrDateSplitted[1]) + 1, int.Parse(arrDateSplitted[2]));
         }
 
         public static string ConvertToTimeFormatDetail(DateTime time)
         {
-            int hour = time.Hour;
             // Minutes are not zero-padded, so 9:05 gives "9:5".
-            return hour.ToString() + ":" + time.Minute.ToString();
+            return time.Hour.ToString() + ":" + time.Minute.ToString();
         }
 
         public static DateTime ConvertFromTimeFormatDetail(string strTime)
         {
-            DateTime dButtomTime = DateTime.Now;
+            DateTime now = DateTime.Now;
             string[] arrTime = strTime.Split(':');
             if (arrTime.Length != 2)
             {
-                return dButtomTime;
+                return now;
             }
 
             TimeSpan timeSpan = new TimeSpan(int.Parse(arrTime[0]), int.Parse(arrTime[1]), 0);
 
             // Applies the parsed hour and minute to today's date.
-            return (dButtomTime.Date + timeSpan);
+            return (now.Date + timeSpan);
         }
 
         public static string GetDateTimeForDisplay(string strDate, string strTime)
@@ -111,7 +106,7 @@ namespace TelvaRix.Utilities
             TimeSpan timeSpan = new TimeSpan(int.Parse(arrTime[0]), int.Parse(arrTime[1]), 0);
 
             DateTime dt = date.Date + timeSpan;
-            return dt.ToShortDateString() + " " + (date.Date + timeSpan).ToShortTimeString();            
+            return dt.ToShortDateString() + " " + dt.ToShortTimeString();            
         }
 
         public static long GetCurrentTimeInMilliseconds()
