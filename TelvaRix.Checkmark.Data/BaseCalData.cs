@@ -20,7 +20,7 @@ namespace TelvaRix.Checkmark.Data
 		/// Holds attributes that ReadAttribute does not recognise. WriteXmlString writes them back
 		/// in their original order, so unknown data survives a load and save.
 		/// </summary>
-		protected System.Collections.Specialized.OrderedDictionary _mapAttibToValue;
+		protected System.Collections.Specialized.OrderedDictionary _mapAttribToValue;
 
 		// ================= Public Properties ======================
 
@@ -101,7 +101,7 @@ namespace TelvaRix.Checkmark.Data
 			mRepeatInfo = new ChecklistDataRepeatInfo();
 
 			RowState = enumRowState.UNCHANGED;
-			_mapAttibToValue = new System.Collections.Specialized.OrderedDictionary();		
+			_mapAttribToValue = new System.Collections.Specialized.OrderedDictionary();		
 		}
 		
 		/// <summary>
@@ -163,7 +163,7 @@ namespace TelvaRix.Checkmark.Data
 			}else{
 				// Any name not matched above is kept verbatim. A repeated name keeps only the last
 				// value.
-				_mapAttibToValue[attrib.Name] = attrib.Value;
+				_mapAttribToValue[attrib.Name] = attrib.Value;
 			}
 		}
 		
@@ -198,8 +198,8 @@ namespace TelvaRix.Checkmark.Data
 			writer.WriteAttributeString("TotalCheckedItem", TotalCheckedItem.ToString());
 			// These keys can never repeat names written above, because ReadAttribute handles those
 			// names itself.
-			foreach(string strKey in _mapAttibToValue.Keys){
-				writer.WriteAttributeString(strKey, _mapAttibToValue[strKey] as string);
+			foreach(string strKey in _mapAttribToValue.Keys){
+				writer.WriteAttributeString(strKey, _mapAttribToValue[strKey] as string);
 			}
 		}
 		

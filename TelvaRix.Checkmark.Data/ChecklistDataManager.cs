@@ -13,7 +13,7 @@ namespace TelvaRix.Checkmark.Data
 		private Dictionary<long, ChecklistData> mIDToCalDataMap;
 		
 		private static ChecklistDataManager mInstance;
-		public static ChecklistDataManager GetInsance()
+		public static ChecklistDataManager GetInstance()
 		{
 			if(mInstance == null){
 				mInstance = new ChecklistDataManager();

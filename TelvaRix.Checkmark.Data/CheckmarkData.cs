@@ -21,7 +21,7 @@ namespace TelvaRix.Checkmark.Data
 			db.LoadDatabaseFile(strDBFilePath);
 			
 			DataTable checklistTable = db.GetChecklistTable();
-			ChecklistDataManager calDataManager = ChecklistDataManager.GetInsance();
+			ChecklistDataManager calDataManager = ChecklistDataManager.GetInstance();
 			calDataManager.LoadData(checklistTable);
 			
 			SettingsModel settingsModel = SettingsModel.GetInstance();

@@ -6,7 +6,7 @@ using System.Collections.Specialized;
 namespace TelvaRix.Checkmark.Data
 {
 	/// <summary>
-	/// Base for nodes in a checklist tree. _mapAttibToValue keeps every attribute name in order, so
+	/// Base for nodes in a checklist tree. _mapAttribToValue keeps every attribute name in order, so
 	/// subclasses write known attributes themselves and unknown ones are written back as they were
 	/// read.
 	/// </summary>
@@ -25,11 +25,11 @@ namespace TelvaRix.Checkmark.Data
 		public const string ITEMDATA_UNIT = "Unit";
 		public const string ITEMDATA_ITEMID = "ItemId";
 
-        private OrderedDictionary _mapAttibToValue;
+        private OrderedDictionary _mapAttribToValue;
 
 		public abstract string GetTitle();
 		public abstract ChecklistNode.ItemType GetItemType();
-		public abstract bool ReadAttribute(XmlAttribute atttrib);
+		public abstract bool ReadAttribute(XmlAttribute attrib);
 		public abstract bool WriteAttribute(XmlWriter xmlWriter, string strName);
 		
 		/// <summary>
@@ -38,8 +38,8 @@ namespace TelvaRix.Checkmark.Data
 		/// </summary>
 		public BaseItemData()
 		{
-			_mapAttibToValue = new OrderedDictionary();
-			GetEditableAttribs(_mapAttibToValue);
+			_mapAttribToValue = new OrderedDictionary();
+			GetEditableAttribs(_mapAttribToValue);
 		}
 		
 		/// <summary>
@@ -47,9 +47,9 @@ namespace TelvaRix.Checkmark.Data
 		/// </summary>
 		public BaseItemData(BaseItemData data)
 		{
-			_mapAttibToValue = new OrderedDictionary();
-			foreach(DictionaryEntry entry in data._mapAttibToValue){
-				_mapAttibToValue.Add(entry.Key, entry.Value);
+			_mapAttribToValue = new OrderedDictionary();
+			foreach(DictionaryEntry entry in data._mapAttribToValue){
+				_mapAttribToValue.Add(entry.Key, entry.Value);
 			}
 		}
 		
@@ -105,23 +105,23 @@ namespace TelvaRix.Checkmark.Data
 				ReadAttribute(attrib);
 				// A key pre-listed by GetEditableAttribs keeps its position. New names are added
 				// at the end.
-				if(_mapAttibToValue.Contains(attrib.Name)){
-					_mapAttibToValue[attrib.Name] = attrib.Value;
+				if(_mapAttribToValue.Contains(attrib.Name)){
+					_mapAttribToValue[attrib.Name] = attrib.Value;
 				}else{
-					_mapAttibToValue.Add(attrib.Name, attrib.Value);
+					_mapAttribToValue.Add(attrib.Name, attrib.Value);
 				}
 			}
 		}
 		
 		public virtual void WriteXmlString(XmlWriter xmlWriter)
 		{
-			foreach(string strKey in _mapAttibToValue.Keys)
+			foreach(string strKey in _mapAttribToValue.Keys)
 			{
 				// WriteAttribute returns false for names the subclass does not handle, and those
 				// are written from the stored string. Pre-listed keys with no handler and no
 				// stored value are written as null.
 				if(!WriteAttribute(xmlWriter, strKey)){
-					xmlWriter.WriteAttributeString(strKey, _mapAttibToValue[strKey] as string);
+					xmlWriter.WriteAttributeString(strKey, _mapAttribToValue[strKey] as string);
 				}
 			}
 		}
@@ -191,24 +191,24 @@ namespace TelvaRix.Checkmark.Data
 			return true;
 		}
 		
-		public override bool ReadAttribute(XmlAttribute atttrib)
+		public override bool ReadAttribute(XmlAttribute attrib)
 		{
-			string name = atttrib.Name;
+			string name = attrib.Name;
 			if(name == ITEMDATA_TITLE){
-				Title = atttrib.Value;
+				Title = attrib.Value;
 			}else if(name == ITEMDATA_NOTE){
-				Note = atttrib.Value;
+				Note = attrib.Value;
 			}else if(name == ITEMDATA_DUEDATE){
-			    DueDate = atttrib.Value;
+			    DueDate = attrib.Value;
 			}else if(name == ITEMDATA_COLOR){
 			    // Color and ShowTotal throw if the value is malformed.
-			    BGColor = int.Parse(atttrib.Value);
+			    BGColor = int.Parse(attrib.Value);
 			}else if(name == ITEMDATA_SHOWTOTAL){
-			    ShowTotal = bool.Parse(atttrib.Value);
+			    ShowTotal = bool.Parse(attrib.Value);
 			}else if(name == "Checked"){
-				ReadChecked(atttrib.Value);
+				ReadChecked(attrib.Value);
 			}else if(name == "Expanded"){
-				(ItemState as CategoryItemState).Expanded = bool.Parse(atttrib.Value);
+				(ItemState as CategoryItemState).Expanded = bool.Parse(attrib.Value);
 			}else{
 			    return false;
 			}
@@ -312,7 +312,7 @@ namespace TelvaRix.Checkmark.Data
 		/// <summary>
 		/// Every attribute falls through to the stored map, so the root keeps its values as read.
 		/// </summary>
-		public override bool ReadAttribute(XmlAttribute atttrib)
+		public override bool ReadAttribute(XmlAttribute attrib)
 		{
 			return false;
 		}

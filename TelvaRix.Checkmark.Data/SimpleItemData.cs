@@ -18,17 +18,17 @@ namespace TelvaRix.Checkmark.Data
 			return ChecklistNode.ItemType.SimpleItem;
 		}
 
-		public override bool ReadAttribute(XmlAttribute atttrib)
+		public override bool ReadAttribute(XmlAttribute attrib)
 		{
-			string name = atttrib.Name;
+			string name = attrib.Name;
 			if(name == ITEMDATA_TITLE){
-				Title = atttrib.Value;
+				Title = attrib.Value;
 			}else if(name == ITEMDATA_NOTE){
-				Note = atttrib.Value;
+				Note = attrib.Value;
 			}else if(name == ITEMDATA_DUEDATE){
-				DueDate = atttrib.Value;
+				DueDate = attrib.Value;
 			}else if(name == "Checked"){
-				ReadChecked(atttrib.Value);
+				ReadChecked(attrib.Value);
 			}else{
 				return false;
 			}

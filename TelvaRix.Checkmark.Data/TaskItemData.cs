@@ -14,13 +14,13 @@ namespace TelvaRix.Checkmark.Data
 			return ChecklistNode.ItemType.TaskItem;
 		}
 
-		public override bool ReadAttribute(XmlAttribute atttrib)
+		public override bool ReadAttribute(XmlAttribute attrib)
 		{
-			string name = atttrib.Name;
+			string name = attrib.Name;
 			if(name == ITEMDATA_ITEMID){
-				Id = long.Parse(atttrib.Value);
+				Id = long.Parse(attrib.Value);
 			}else if(name == "Checked"){
-				ReadChecked(atttrib.Value);
+				ReadChecked(attrib.Value);
 			}else{
 				return false;
 			}

@@ -38,7 +38,7 @@ namespace TelvaRix.Checkmark.UI.Desktop
         {
             m_data.LoadDB(strDBFilePath);
             // Must follow LoadDB so the dashboard binds to the lists just loaded.
-            m_vwDashboard.LoadDB(ChecklistDataManager.GetInsance().mlstData);
+            m_vwDashboard.LoadDB(ChecklistDataManager.GetInstance().mlstData);
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace TelvaRix.Checkmark.UI.Desktop
             m_vwDashboard.SaveData();
 
             // Save data object to file
-            ChecklistDataManager.GetInsance().Save();
+            ChecklistDataManager.GetInstance().Save();
         }
 
         private bool IsModified()
@@ -86,7 +86,7 @@ namespace TelvaRix.Checkmark.UI.Desktop
             // Edits are pushed into the data before the check, so unsaved dashboard changes count
             // as modified.
             m_vwDashboard.SaveData();
-            if( ChecklistDataManager.GetInsance().IsModified())
+            if( ChecklistDataManager.GetInstance().IsModified())
             {
                 return true;
             }
@@ -96,7 +96,7 @@ namespace TelvaRix.Checkmark.UI.Desktop
 
         public void NewChecklistData(bool bIsChecklist)
         {
-            BaseCalData objData = ChecklistDataManager.GetInsance().NewChecklistData(bIsChecklist);
+            BaseCalData objData = ChecklistDataManager.GetInstance().NewChecklistData(bIsChecklist);
             m_vwDashboard.NewChecklistData(objData);
         }
     }

@@ -51,7 +51,7 @@ namespace TelvaRix.Tests
         private ChecklistDataManager Load()
         {
             new CheckmarkData().LoadDB(mFile);
-            return ChecklistDataManager.GetInsance();
+            return ChecklistDataManager.GetInstance();
         }
 
         private static string Attr(string name, string xml)

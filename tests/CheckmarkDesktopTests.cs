@@ -133,7 +133,7 @@ namespace TelvaRix.Tests
             mDesktop.OpenDB(mFile.mFile);
             Assert.Equal(2, Grid.Rows.GetAllNonGroupByRows().Length);
             Assert.StartsWith("Tomorrow: ", (string)Row("Pay rent").Cells["Due Date"].Value);
-            ChecklistData task = ChecklistDataManager.GetInsance().mlstData.Single(d => d.ItemType == enumItemType.TASK);
+            ChecklistData task = ChecklistDataManager.GetInstance().mlstData.Single(d => d.ItemType == enumItemType.TASK);
             Assert.Equal(("Pay rent", 3, Day(1), "by cheque"), (task.Title, task.Priority, task.EndDate, task.Note));
         }
 
@@ -166,7 +166,7 @@ namespace TelvaRix.Tests
             Assert.Equal("     3/4     ", Row("Trip 2").Cells["Progress"].Value);
 
             mDesktop.OpenDB(mFile.mFile);
-            ChecklistData list = ChecklistDataManager.GetInsance().mlstData.Single(d => d.ItemType == enumItemType.CHECKLIST);
+            ChecklistData list = ChecklistDataManager.GetInstance().mlstData.Single(d => d.ItemType == enumItemType.CHECKLIST);
             Assert.Equal(("Trip 2", 4L, 3L), (list.Title, list.TotalItem, list.TotalCheckedItem));
             list.LoadListData();
             Assert.Equal(new[] { "Pack", "Tickets", "New Simple Item" }, list.RootNode.getChildren().Select(n => n.data.GetTitle()));

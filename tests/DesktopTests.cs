@@ -54,7 +54,7 @@ namespace TelvaRix.Tests
                 }
 
                 new CheckmarkData().LoadDB(checkmark.mFile);
-                Assert.Equal(new[] { "Call Bob", "New Checklist" }, ChecklistDataManager.GetInsance().mlstData.Select(d => d.Title));
+                Assert.Equal(new[] { "Call Bob", "New Checklist" }, ChecklistDataManager.GetInstance().mlstData.Select(d => d.Title));
                 Assert.Contains("Checked=\"True\"", File.ReadAllText(checklist));
             }
             finally
