@@ -250,7 +250,7 @@ namespace TelvaRix.Checkmark.UI.ChecklistView
             if (itemRoot == null)
                 return;
 
-            TreeNode rootNode = AddItem(tvwChecklist.Nodes, (itemRoot as TreeNode<BaseItemData>).data);
+            TreeNode rootNode = AddItem(tvwChecklist.Nodes, itemRoot.data);
 
             // "data" was a reference to the item. Do not use "data" or else the root may get changed
             rootNode.Text = rootNode.Text.PadRight(rootNode.Text.Length + 20);
@@ -357,10 +357,10 @@ namespace TelvaRix.Checkmark.UI.ChecklistView
             
             // Expand runs after the children exist, so a category saved as expanded reopens
             // expanded. Collapsed categories stay collapsed by default.
-            BaseItemData cat = node.data;
-            if (cat.GetItemType() == ChecklistNode.ItemType.Category)
+            BaseItemData nodeData = node.data;
+            if (nodeData.GetItemType() == ChecklistNode.ItemType.Category)
             {
-                if ((cat.ItemState as CategoryItemState).Expanded == true)
+                if ((nodeData.ItemState as CategoryItemState).Expanded == true)
                     parent.Expand();
             }
         }
@@ -444,12 +444,12 @@ namespace TelvaRix.Checkmark.UI.ChecklistView
         private void CheckParentNodes(TreeNode nodeParent)
         {
             if (nodeParent == null || nodeParent.Nodes.Count == 0) return;
-            Boolean isAllChecked = false;
+            Boolean hasUncheckedChild = false;
             foreach (TreeNode child in nodeParent.Nodes)
             {
                 if (child.Checked == false)
                 {
-                    isAllChecked = true;
+                    hasUncheckedChild = true;
                     break;
                 }
             }
@@ -458,8 +458,8 @@ namespace TelvaRix.Checkmark.UI.ChecklistView
             // re-enter tvwChecklist_AfterCheck, which would push this parent's state back down
             // onto all its children.
             tvwChecklist.AfterCheck -= new TreeViewEventHandler(tvwChecklist_AfterCheck);
-            nodeParent.Checked = !isAllChecked;
-            (nodeParent.Tag as BaseItemData).ItemState.Checked = !isAllChecked;
+            nodeParent.Checked = !hasUncheckedChild;
+            (nodeParent.Tag as BaseItemData).ItemState.Checked = !hasUncheckedChild;
             tvwChecklist.AfterCheck += new TreeViewEventHandler(tvwChecklist_AfterCheck);
             CheckParentNodes(nodeParent.Parent);
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using Infragistics.Win.UltraWinGrid;
+using TelvaRix.Checkmark.Data;
 using TelvaRix.Utilities;
 
 
@@ -20,7 +21,7 @@ namespace TelvaRix.Checkmark.UI.Desktop
         {
             UltraGridCell cell1 = (UltraGridCell)x;
             UltraGridCell cell2 = (UltraGridCell)y;
-            if (cell1.Column.Key.Equals("Priority"))
+            if (cell1.Column.Key.Equals(CalendarDataTable.COLUMN_PRIORITY))
             {
                 // The priority is read from the cell Tag, not the displayed value. It must be a
                 // boxed int, or the cast throws.
@@ -33,7 +34,7 @@ namespace TelvaRix.Checkmark.UI.Desktop
                 else if (priority1 == priority2)
                     return 0;
             }
-            else if (cell1.Column.Key.Equals("Due Date"))
+            else if (cell1.Column.Key.Equals(CalendarDataTable.COLUMN_DUEDATE))
             {
                 // An empty or null due date becomes "3000-01-01", so undated tasks order as if due
                 // far in the future.
@@ -55,7 +56,7 @@ namespace TelvaRix.Checkmark.UI.Desktop
                 else if (date1 == date2)
                     return 0;
             }
-            else if (cell1.Column.Key.Equals("Finish Date"))
+            else if (cell1.Column.Key.Equals(CalendarDataTable.COLUMN_FINISHDATE))
             {
                 String completed1 = (string)cell1.Tag;
                 if (String.IsNullOrEmpty(completed1))
