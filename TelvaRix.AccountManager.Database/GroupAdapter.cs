@@ -27,7 +27,7 @@ namespace TelvaRix.AccountManager.Database
                 GroupData grpData = new GroupData();
                 // Parsed as int then widened, so an _id beyond int range throws here even though
                 // Id is long.
-                grpData.Id = (long)int.Parse(row["_id"].ToString());
+                grpData.Id = int.Parse(row["_id"].ToString());
                 grpData.LoadData(row["Data"].ToString());
                 // Keyed by Guid, not _id; a later row with the same Guid replaces the earlier one.
                 dataMgr.AccountGroupData[grpData.Guid] = grpData;

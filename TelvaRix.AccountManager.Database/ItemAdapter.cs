@@ -24,7 +24,7 @@ namespace TelvaRix.AccountManager.Database
             {
                 ItemData itemData = new ItemData();
                 // Parsed as int then widened, so an _id beyond int range throws.
-                itemData.Id = (long)int.Parse(row["_id"].ToString());
+                itemData.Id = int.Parse(row["_id"].ToString());
                 itemData.LoadData(row["Data"].ToString());
                 // Items whose Group key matches no loaded group are skipped and stay only in the
                 // database.

@@ -23,7 +23,7 @@ namespace TelvaRix.AccountManager.Database
             DataTable tblSettingData = this.GetTable();
             foreach (DataRow row in tblSettingData.Rows)
             {
-                dataMgr.Data.Id = (long)int.Parse(row["_id"].ToString());
+                dataMgr.Data.Id = int.Parse(row["_id"].ToString());
                 dataMgr.Data.LoadData(row["Data"].ToString());
             }
         }

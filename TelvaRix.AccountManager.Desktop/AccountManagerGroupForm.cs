@@ -61,13 +61,13 @@ namespace TelvaRix.AccountManager.Desktop {
             tbxName.Text = GrpData.Title;
             tbxName.ValueChanged += new EventHandler(tbxName_ValueChanged);
 
-            ddbtnIcon.Appearance.Image = (Bitmap)ImageDataManager.GetInstance().GetImageById(GrpData.Image);
+            ddbtnIcon.Appearance.Image = ImageDataManager.GetInstance().GetImageById(GrpData.Image);
 
             List<ImageData> lstImageData = ImageDataManager.GetInstance().ImageDataList;
             foreach (ImageData imgDt in lstImageData)
             {
                 UltraListViewItem item = new UltraListViewItem(imgDt, null, null);
-                item.Appearance.Image = (Bitmap)imgDt.Icon;
+                item.Appearance.Image = imgDt.Icon;
                 lstvwIcon.Items.Add(item);
             }
 
@@ -205,14 +205,14 @@ namespace TelvaRix.AccountManager.Desktop {
 
                 Infragistics.Win.UIElement pElement = ((UltraGrid)sender).DisplayLayout.UIElement.ElementFromPoint(tmpPt);
 
-                UltraGridRow row1 = pElement.GetContext(typeof(UltraGridRow)) as UltraGridRow;
+                UltraGridRow row = pElement.GetContext(typeof(UltraGridRow)) as UltraGridRow;
 
-                if (row1 != null && row1.Index >= 0)
+                if (row != null && row.Index >= 0)
                 {
-                    ContextMenuStrip cms = CreateContextMenu(row1);
+                    ContextMenuStrip cms = CreateContextMenu(row);
                     // The menu is shown at the mouse point, relative to the grid.
                     cms.Show(grdFields, tmpPt);
-                    row1.Selected = true;
+                    row.Selected = true;
                 }
             }
         }
@@ -240,11 +240,11 @@ namespace TelvaRix.AccountManager.Desktop {
 
             if(row.Index < grdFields.Rows.Count - 1)
             {
-                ToolStripMenuItem nextCmdItem = new ToolStripMenuItem();
-                nextCmdItem.Text = "Move Down";
-                nextCmdItem.Click += new EventHandler(mnuItemMoveDown_Click);
-                nextCmdItem.Tag = row;
-                cms.Items.Add(nextCmdItem);
+                ToolStripMenuItem mnuItemMoveDown = new ToolStripMenuItem();
+                mnuItemMoveDown.Text = "Move Down";
+                mnuItemMoveDown.Click += new EventHandler(mnuItemMoveDown_Click);
+                mnuItemMoveDown.Tag = row;
+                cms.Items.Add(mnuItemMoveDown);
             }
 
             if(cms.Items.Count > 0)
@@ -286,7 +286,7 @@ namespace TelvaRix.AccountManager.Desktop {
                 info.Icon = MessageBoxIcon.Question;
                 info.Buttons = MessageBoxButtons.YesNo;
                 info.Caption = "Confirm Field Deletion";
-                info.Text = string.Format("Are you sure you want to delete the selected field?");
+                info.Text = "Are you sure you want to delete the selected field?";
                 DialogResult rslt = ultraMessageBoxMgr.ShowMessageBox(info);
                 if (rslt == DialogResult.Yes)
                 {
@@ -307,7 +307,7 @@ namespace TelvaRix.AccountManager.Desktop {
 
             // The popup is closed first, so one click both picks the icon and dismisses the list.
             ddbtnIcon.CloseUp();
-            ddbtnIcon.Appearance.Image = (Bitmap)selectedImg.Icon;
+            ddbtnIcon.Appearance.Image = selectedImg.Icon;
 
             // Only the image Id is stored on the group. The bitmap is looked up again through
             // ImageDataManager when the form next opens.
